@@ -1,0 +1,21 @@
+using System;
+using System.Threading.Tasks;
+using Microsoft.EntityFrameworkCore;
+using Volo.Abp.Domain.Repositories.EntityFrameworkCore;
+using Volo.Abp.MultiTenancy;
+using Zalvotia.Ics.Mix.Records;
+
+namespace Zalvotia.Ics.Mix.EntityFrameworkCore;
+
+public class EfCoreMixRecordRepository : EfCoreRepository<MixDbContext, MixRecord, Guid>, IMixRecordRepository
+{
+    public EfCoreMixRecordRepository(MixDbContext dbContext, ICurrentTenant currentTenant)
+        : base(dbContext, currentTenant)
+    {
+    }
+
+    public Task<MixRecord> GetAsync(string deviceNo, string srcId)
+    {
+        return GetQueryable().FirstOrDefaultAsync(x => x.DeviceNo == deviceNo && x.SrcId == srcId);
+    }
+}
