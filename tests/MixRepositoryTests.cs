@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
@@ -21,18 +20,23 @@ namespace Zalvotia.Ics.Mix.Tests;
 public class MixRepositoryTests : IAsyncLifetime
 {
     private static readonly DateTime Now = DateTime.Now;
+    private readonly string _db = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
     private IAbpApplicationWithInternalServiceProvider _app;
 
     public async Task InitializeAsync()
     {
-        var db = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
         _app = await AbpApplicationFactory.CreateAsync<MixEntityFrameworkCoreModule>(options =>
-            options.Configuration.CommandLineArgs = new[] { "--ConnectionStrings:Mix=Data Source=" + db });
+            options.Configuration.CommandLineArgs = new[] { "--ConnectionStrings:Mix=Data Source=" + _db });
         await _app.InitializeAsync();
         await Get<MixDbContext>().Database.EnsureCreatedAsync();
     }
 
-    public Task DisposeAsync() => _app.ShutdownAsync();
+    public async Task DisposeAsync()
+    {
+        await _app.ShutdownAsync();
+        _app.Dispose();
+        File.Delete(_db);
+    }
 
     // A new scope each time, so every read goes back to the database.
     private T Get<T>() => _app.ServiceProvider.CreateScope().ServiceProvider.GetRequiredService<T>();
