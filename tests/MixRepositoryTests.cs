@@ -78,9 +78,14 @@ public class MixRepositoryTests : IAsyncLifetime
     }
 
     [Fact]
-    public Task Record_is_found_by_device_and_src_id() => AssertFoundByDeviceAndSrcIdAsync<IMixRecordRepository, MixRecord>(
-        new MixRecord(Guid.NewGuid(), null, "D1", "S1", "T1", null, "Pier 3", 12, 8, 1, 3, Now, Now, "Tone", "C30", "Bridge", Guid.Empty, 2, "TRK-42", default),
-        (repository, deviceNo, srcId) => repository.GetAsync(deviceNo, srcId));
+    public async Task Record_is_found_by_device_and_src_id()
+    {
+        await AssertFoundByDeviceAndSrcIdAsync<IMixRecordRepository, MixRecord>(
+            new MixRecord(Guid.NewGuid(), null, "D1", "S1", "T1", null, "Pier 3", 12, 8, 1, 3, Now, Now, "Tone", "C30", "Bridge", Guid.Empty, "Harbour Works", 2, "TRK-42", default),
+            (repository, deviceNo, srcId) => repository.GetAsync(deviceNo, srcId));
+
+        Assert.Equal("Harbour Works", (await Get<IMixRecordRepository>().GetAsync("D1", "S1")).CustomerName);
+    }
 
     [Fact]
     public Task Task_is_found_by_device_and_src_id() => AssertFoundByDeviceAndSrcIdAsync<IMixTaskRepository, MixTask>(

@@ -90,7 +90,7 @@ namespace Zalvotia.Ics.Mix.Records
 
         }
 
-        public MixRecord(Guid id, Guid? tenantId, string deviceNo, string srcId, string taskSrcId, Guid? taskId, string useArea, double cube, double actualCube, int cardIdx, int trayIdx, DateTime btime, DateTime etime, string toneName, string concreteStrength, string projectName, Guid clientId, double curCarNum, string carNumber, MixAlarmLevel alarmLevel)
+        public MixRecord(Guid id, Guid? tenantId, string deviceNo, string srcId, string taskSrcId, Guid? taskId, string useArea, double cube, double actualCube, int cardIdx, int trayIdx, DateTime btime, DateTime etime, string toneName, string concreteStrength, string projectName, Guid clientId, string customerName, double curCarNum, string carNumber, MixAlarmLevel alarmLevel)
             : base(id)
         {
             TenantId = tenantId;
@@ -109,6 +109,7 @@ namespace Zalvotia.Ics.Mix.Records
             ConcreteStrength = concreteStrength;
             ProjectName = projectName;
             ClientId = clientId;
+            CustomerName = customerName;
             CurCarNum = curCarNum;
             CarNumber = carNumber;
             AlarmLevel = alarmLevel;
