@@ -65,7 +65,6 @@ namespace Zalvotia.Ics.Mix.Records
             SrcId = srcId;
             TaskSrcId = taskSrcId;
             TraySrcId = traySrcId;
-            TrayId = trayId;
             TaskId = taskId;
             TrayId = trayId;
             Material = material;
