@@ -80,11 +80,11 @@ public class MixRepositoryTests : IAsyncLifetime
     [Fact]
     public async Task Record_is_found_by_device_and_src_id()
     {
-        await AssertFoundByDeviceAndSrcIdAsync<IMixRecordRepository, MixRecord>(
+        var record = await AssertFoundByDeviceAndSrcIdAsync<IMixRecordRepository, MixRecord>(
             new MixRecord(Guid.NewGuid(), null, "D1", "S1", "T1", null, "Pier 3", 12, 8, 1, 3, Now, Now, "Tone", "C30", "Bridge", Guid.Empty, "Harbour Works", 2, "TRK-42", default),
             (repository, deviceNo, srcId) => repository.GetAsync(deviceNo, srcId));
 
-        Assert.Equal("Harbour Works", (await Get<IMixRecordRepository>().GetAsync("D1", "S1")).CustomerName);
+        Assert.Equal("Harbour Works", record.CustomerName);
     }
 
     [Fact]
@@ -102,16 +102,18 @@ public class MixRepositoryTests : IAsyncLifetime
         new MixTrayDetail(Guid.NewGuid(), null, "D1", "S1", "T1", "Y1", Guid.NewGuid(), Guid.NewGuid(), "Cement", "Powder", 300, 298, default),
         (repository, deviceNo, srcId) => repository.GetAsync(deviceNo, srcId));
 
-    private async Task AssertFoundByDeviceAndSrcIdAsync<TRepository, TEntity>(TEntity entity, Func<TRepository, string, string, Task<TEntity>> get)
+    private async Task<TEntity> AssertFoundByDeviceAndSrcIdAsync<TRepository, TEntity>(TEntity entity, Func<TRepository, string, string, Task<TEntity>> get)
         where TRepository : IRepository<TEntity, Guid>
         where TEntity : Entity<Guid>
     {
         await Get<TRepository>().InsertAsync(entity);
         var repository = Get<TRepository>();
 
-        Assert.Equal(entity.Id, (await get(repository, "D1", "S1")).Id);
+        var found = await get(repository, "D1", "S1");
+        Assert.Equal(entity.Id, found.Id);
         Assert.Null(await get(repository, "D1", "S2"));
         Assert.Null(await get(repository, "D2", "S1"));
+        return found;
     }
 
     [Fact]
